@@ -1,0 +1,67 @@
+using UnityEngine;
+using PlayerData;
+using System;
+
+public class MultiplayerModeManager : MonoBehaviour
+{
+    UICarrierMultiplayerGauge mGauge;
+    SBKTimer mRaceTimer;
+    IVehicleControlInterface mVehicle;
+    OpponentVehicleController mOpponentVehicle;
+
+    public event System.Action OnCompletedEvent;
+
+    bool mPausedState;
+
+    public void Init(UICarrierMultiplayerGauge aGauge, SBKTimer aRaceTimer,
+                     IVehicleControlInterface aVehicle, OpponentVehicleController aOpponentVehicle)
+    {
+        mGauge = aGauge;
+        mRaceTimer = aRaceTimer;
+        mVehicle = aVehicle;
+        mOpponentVehicle = aOpponentVehicle;
+
+        mGauge.SetGaugeMode(true, PlayerData.CarrierInfo.ECarrierInfoType.eCheckPoint, 
+                            SBKSingleManager<LocalizedStringBuilder>.Instance.WinTheRace(),
+                            SBKSingletone<GameScenario>.Instance.Vehicle,
+                            Config.Game.Multiplayer.RaceDistance, 100, 10);
+    }
+
+    void Start()
+    {
+    }
+
+    public void Pause()
+    {
+        mPausedState = true;
+    }
+
+    public void Resume()
+    {
+        mPausedState = false;
+    }
+
+    public void Tick()
+    {
+        if (mPausedState)
+            return;
+
+        float fMeter1 = mVehicle.GetDistanceMeters();
+        float fMeter2 = mOpponentVehicle.GetDistanceMeters();
+
+        var v1 = new Vector2(Mathf.Clamp(fMeter1, -2000.0f, 20000.0f),
+                            Mathf.Clamp(mVehicle.GetTrasnform().position.x, -7.0f, 7.0f));
+
+        var v2 = new Vector2(Mathf.Clamp(fMeter2, -2000.0f, 20000.0f),
+                            Mathf.Clamp(mOpponentVehicle.GetTransform().position.x, -7.0f, 7.0f));
+
+        mGauge.UpdateMultiplayerRace(v1, v2);
+
+        if (Config.Game.Multiplayer.RaceDistance - fMeter1 < 0.0f) // 종료조건 체크
+        {            
+            if (OnCompletedEvent != null)
+                OnCompletedEvent();
+            mPausedState = true;
+        }
+    }
+}
