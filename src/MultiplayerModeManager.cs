@@ -1,11 +1,10 @@
 using UnityEngine;
-using PlayerData;
 using System;
 
 public class MultiplayerModeManager : MonoBehaviour
 {
     UICarrierMultiplayerGauge mGauge;
-    SBKTimer mRaceTimer;
+    DRAVATROTimer mRaceTimer;
     IVehicleControlInterface mVehicle;
     OpponentVehicleController mOpponentVehicle;
 
@@ -13,7 +12,7 @@ public class MultiplayerModeManager : MonoBehaviour
 
     bool mPausedState;
 
-    public void Init(UICarrierMultiplayerGauge aGauge, SBKTimer aRaceTimer,
+    public void Init(UICarrierMultiplayerGauge aGauge, DRAVATROTimer aRaceTimer,
                      IVehicleControlInterface aVehicle, OpponentVehicleController aOpponentVehicle)
     {
         mGauge = aGauge;
@@ -22,8 +21,8 @@ public class MultiplayerModeManager : MonoBehaviour
         mOpponentVehicle = aOpponentVehicle;
 
         mGauge.SetGaugeMode(true, PlayerData.CarrierInfo.ECarrierInfoType.eCheckPoint, 
-                            SBKSingleManager<LocalizedStringBuilder>.Instance.WinTheRace(),
-                            SBKSingletone<GameScenario>.Instance.Vehicle,
+                            DRAVATROSingleManager<LocalizedStringBuilder>.Instance.WinTheRace(),
+                            DRAVATROSingletone<GameScenario>.Instance.Vehicle,
                             Config.Game.Multiplayer.RaceDistance, 100, 10);
     }
 

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+// What the race asks of the player's vehicle.
+public interface IVehicleControlInterface
+{
+    float GetDistanceMeters();
+    Transform GetTrasnform();
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The loading screen; UIManager only holds it.
+public class UILoadingScene : MonoBehaviour
+{
+}
