@@ -17,21 +17,20 @@ public class RaceScene
         Transform root = Root.transform;
 
         UI = Add<UIManager>("UIManager", root);
-        UI.ExterriorGauges = new GameObject("ExterriorGauges");
-        UI.ExterriorGauges.transform.parent = root;
-        UI.InterriorGauges = new GameObject("InterriorGauges");
-        UI.InterriorGauges.transform.parent = root;
-        UI.ExterriorRPMMeter = Add<RPMMeterCircular>("ExterriorRPMMeter", UI.ExterriorGauges.transform);
-        UI.InterriorRPMMeter = Add<RPMMeterCircular>("InterriorRPMMeter", UI.InterriorGauges.transform);
+        UI.ExterriorGauges = New("ExterriorGauges", root);
+        UI.InterriorGauges = New("InterriorGauges", root);
+        UI.ExterriorRPMMeter = RPMMeter(UI.ExterriorGauges);
+        UI.InterriorRPMMeter = RPMMeter(UI.InterriorGauges);
         UI.ControllerManager = Add<UIControllerManager>("ControllerManager", root);
+        Transform controls = UI.ControllerManager.transform;
+        UI.ControllerManager.ControllerModes = new GameObject[] { New("Buttons", controls), New("Tilt", controls), New("Wheel", controls) };
+        UI.ControllerManager.GearShiftButtons = New("GearShift", controls);
         UI.LeftGauges = Add<UIWidget>("LeftGauges", root, -500, -250);
         UI.RightGauges = Add<UIWidget>("RightGauges", root, 500, -250);
         UI.DownButtonsWidget = Add<UIWidget>("DownButtons", root, 0, -320);
         UI.SelectorButtonWidget = Add<UIWidget>("SelectorButton", root, -560, 0);
         UI.N2OButtonWidget = Add<UIWidget>("N2OButton", root, 560, 0);
         UI.FPSMeterWidget = Add<UIWidget>("FPSMeter", root, -600, 330);
-        UI.AcceleratedUIs1 = new GameObject[] { UI.LeftGauges.gameObject, UI.RightGauges.gameObject };
-        UI.AcceleratedUIs2 = new GameObject[] { UI.ExterriorGauges };
         UI.TimeWidget = Add<UIWidget>("Time", root, 0, 320);
         UI.DistanceWidget = Add<UIWidget>("Distance", root, -200, 320);
         UI.ScoreWidget = Add<UIWidget>("Score", root, 200, 320);
@@ -50,8 +49,14 @@ public class RaceScene
         UI.mExtraLifeMenu = Add<UIExtraLife>("ExtraLife", root);
         UI.mButNitroMenu = Add<UIBuyNitro>("BuyNitro", root);
         UI.mOvertake = Add<UIOvertake>("Overtake", root);
-        UI.mOvertakeCombo = Add<UIOvertakeCombo>("OvertakeCombo", root);
+        UI.mOvertake.Notices = new UILabel[] { Add<UILabel>("Left", UI.mOvertake.transform, -300), Add<UILabel>("Right", UI.mOvertake.transform, 300) };
+        UI.mOvertakeCombo = Add<UIOvertakeCombo>("OvertakeCombo", root, 0, 150);
+        UI.mOvertakeCombo.ComboLabel = Add<UILabel>("Combo", UI.mOvertakeCombo.transform);
+        UI.mOvertakeCombo.TimeSprite = Add<UISprite>("Time", UI.mOvertakeCombo.transform);
+        UI.mOvertakeCombo.gameObject.SetActive(false);
         UI.CarrierMultiGauge = Add<UICarrierMultiplayerGauge>("CarrierMultiGauge", root, 0, 200);
+        UI.CarrierMultiGauge.gameObject.AddComponent<UIWidget>();
+        UI.CarrierMultiGauge.RightGauges = New("Right", UI.CarrierMultiGauge.transform);
         UI.MultiplayerStartMenu = Add<UIMultiplayerStartMenu>("MultiplayerStartMenu", root);
 
         Sound = Add<MenuSoundController>("SoundController", root);
@@ -62,23 +67,45 @@ public class RaceScene
         UI.SoundControllerObject = Sound.transform;
 
         Speedometer = Add<AnalogGaugeThree>("Speedometer", UI.RightGauges.transform);
-        Speedometer.needle = new GameObject("Needle");
-        Speedometer.needle.transform.parent = Speedometer.transform;
+        Speedometer.needle = New("Needle", Speedometer.transform);
         LCD = Add<AnalogGaugeLCD>("RPMLCD", UI.RightGauges.transform);
         LCD.FilledSprite = Add<UISprite>("Fill", LCD.transform);
         LCD.EffectSprite1 = Add<UISprite>("Redline", LCD.transform);
         LCD.EffectColor1 = new Color(1f, 0f, 0f);
         LCD.effectValue = 7000;
+        UI.AcceleratedUIs1 = new GameObject[] { Speedometer.gameObject, LCD.gameObject };
+        UI.AcceleratedUIs2 = new GameObject[] { UI.ExterriorRPMMeter.gameObject, UI.InterriorRPMMeter.gameObject };
 
         Root.SetActive(true);
     }
 
-    // A new object under aParent at (aX, aY) holding a T.
-    public static T Add<T>(string aName, Transform aParent, float aX = 0, float aY = 0) where T : Component
+    // Runs aCount frames of a tenth of a second each.
+    public static void Frames(int aCount)
+    {
+        for(int i = 0; i < aCount; i++)
+            GameObject.RunFrame(0.1f);
+    }
+
+    // A new object under aParent at (aX, aY).
+    public static GameObject New(string aName, Transform aParent, float aX = 0, float aY = 0)
     {
         GameObject go = new GameObject(aName);
         go.transform.parent = aParent;
         go.transform.localPosition = new Vector3(aX, aY, 0);
-        return go.AddComponent<T>();
+        return go;
+    }
+
+    public static T Add<T>(string aName, Transform aParent, float aX = 0, float aY = 0) where T : Component
+    {
+        return New(aName, aParent, aX, aY).AddComponent<T>();
+    }
+
+    private static RPMMeterCircular RPMMeter(GameObject aGauges)
+    {
+        RPMMeterCircular meter = Add<RPMMeterCircular>("RPMMeter", aGauges.transform);
+        meter.RPMLimitNumberSprite = Add<UISprite>("LimitNumber", meter.transform);
+        meter.RPMLimitSprite = Add<UISprite>("Limit", meter.transform);
+        meter.RedlineSprite = Add<UISprite>("Redline", meter.transform);
+        return meter;
     }
 }

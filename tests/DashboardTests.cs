@@ -14,7 +14,7 @@ public class DashboardTests
 
         Assert.False(scene.UI.PauseMenu.gameObject.activeSelf);
         Assert.False(scene.UI.BGSprite.gameObject.activeSelf);
-        Assert.False(scene.UI.LeftGauges.gameObject.activeSelf);
+        Assert.False(scene.UI.CrackedTexture.gameObject.activeSelf);
         scene.UI.PlayButtonSound();
         Assert.True(scene.Sound.ButtonSound.isPlaying);
     }

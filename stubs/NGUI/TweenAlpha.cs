@@ -11,6 +11,8 @@ public class TweenAlpha : UITweener
         TweenAlpha tween = Begin<TweenAlpha>(aGameObject, aDuration);
         tween.mFrom = tween.GetComponent<UIWidget>().alpha;
         tween.mTo = aAlpha;
+        if(aDuration <= 0f)
+            tween.Sample(1f);
         return tween;
     }
 

@@ -11,6 +11,8 @@ public class TweenPosition : UITweener
         TweenPosition tween = Begin<TweenPosition>(aGameObject, aDuration);
         tween.mFrom = tween.transform.localPosition;
         tween.mTo = aPosition;
+        if(aDuration <= 0f)
+            tween.Sample(1f);
         return tween;
     }
 

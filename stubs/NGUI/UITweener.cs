@@ -1,4 +1,5 @@
 // Small working replacement for NGUI's UITweener: runs in its Update on unscaled frame time, after its delay, and calls back once when done.
+// A tween of no duration takes its end value at once (in Begin) and calls back in its first Update.
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour

@@ -1,0 +1,186 @@
+using UnityEngine;
+using Xunit;
+
+public class HudTests
+{
+    // The example's scene in the given mode, after its first frame.
+    public static RaceScene Started(GameScenario.EModeType aMode = GameScenario.EModeType.eFREE)
+    {
+        DRAVATROSingletone<GameScenario>.Instance.ModeType = aMode;
+        RaceScene scene = new RaceScene();
+        GameObject.RunFrame(0.02f);
+        return scene;
+    }
+
+    public static bool Shown(Component aComponent)
+    {
+        return aComponent.gameObject.activeSelf;
+    }
+
+    [Fact]
+    public void StartBuildsTheSlidesFromWhereTheWidgetsStand()
+    {
+        UIManager ui = Started().UI;
+        ui.HideGamePlayMenu(true, 0, 0);
+        Assert.Equal(-710f, ui.LeftGauges.transform.localPosition.x, 3);   // off the screen's left edge
+        ui.ShowGamePlayMenu(true);
+        RaceScene.Frames(2);
+        Assert.Equal(-500f, ui.LeftGauges.transform.localPosition.x, 3);
+        Assert.Equal(-320f, ui.DownButtonsWidget.transform.localPosition.y, 3);
+    }
+
+    [Fact]
+    public void PauseMenuSlidesInOverTheBackgroundAndOutOnResume()
+    {
+        RaceScene scene = Started(GameScenario.EModeType.eMULTIPLAYER);
+        scene.UI.OnPauseButtonClicked();
+        RaceScene.Frames(6);
+        Assert.Equal(40f, scene.UI.PauseMenu.transform.localPosition.y, 3);
+        Assert.Equal(1f, scene.UI.BGSprite.alpha);
+        Assert.True(Shown(scene.UI.AbandonRaceButton) && scene.Sound.ButtonSound.isPlaying);
+
+        scene.UI.OnPauseResumeButtonCliced();
+        RaceScene.Frames(3);
+        Assert.False(Shown(scene.UI.PauseMenu) || Shown(scene.UI.BGSprite));
+        DRAVATROSingletone<GameScenario>.Instance.ModeType = GameScenario.EModeType.eFREE;
+        scene.UI.ShowPauseMenu();
+        Assert.False(Shown(scene.UI.AbandonRaceButton));
+    }
+
+    [Fact]
+    public void CrackedScreenBringsBloodOnlyWhenThePlayerWantsIt()
+    {
+        UIManager ui = Started().UI;
+        DRAVATROSingletone<PlayerData>.Instance.ShowBlood = false;
+        ui.ShowCrackedScreen(true);
+        RaceScene.Frames(3);
+        Assert.True(Shown(ui.CrackedTexture) && ui.CrackedTexture.alpha == 1f);
+        Assert.False(Shown(ui.BloodScreenTexture));
+        DRAVATROSingletone<PlayerData>.Instance.ShowBlood = true;
+        ui.ShowCrackedScreen(false);
+        Assert.True(Shown(ui.BloodScreenTexture));
+
+        ui.HideCrackedScreen();
+        ui.ShowBackGround();
+        RaceScene.Frames(3);
+        Assert.False(Shown(ui.CrackedTexture) || Shown(ui.BloodScreenTexture));
+        ui.HideBackGround();
+        RaceScene.Frames(3);
+        Assert.False(Shown(ui.BGSprite));
+    }
+
+    [Fact]
+    public void GamePlayMenuBringsTheButtonsWhenAskedAndTheRaceGaugeInCarrierRaces()
+    {
+        UIManager ui = Started(GameScenario.EModeType.eCARRIER).UI;
+        ui.HideGamePlayMenu(true, 0, 0);
+        ui.ShowGamePlayMenu(false);
+        RaceScene.Frames(25);
+        Assert.True(Shown(ui.RightGauges) && Shown(ui.CarrierMultiGauge));
+        Assert.False(Shown(ui.N2OButtonWidget));
+
+        ui.HideGamePlayMenu(false, 0, 0);
+        DRAVATROSingletone<GameScenario>.Instance.ModeType = GameScenario.EModeType.eFREE;
+        ui.ShowGamePlayMenu(true);
+        RaceScene.Frames(25);
+        Assert.True(Shown(ui.N2OButtonWidget) && Shown(ui.SelectorButtonWidget));
+        Assert.False(Shown(ui.CarrierMultiGauge));
+    }
+
+    [Fact]
+    public void InitShowsTheWidgetsEachModeNeeds()
+    {
+        UIManager ui = Started().UI;
+        foreach(string layout in new string[] { "eCARRIER 011", "eFREE 010", "eINFINITE 011", "eMULTIPLAYER 011", "eTIME 111" })
+        {
+            string mode = layout.Split(' ')[0];
+            DRAVATROSingletone<GameScenario>.Instance.ModeType = System.Enum.Parse<GameScenario.EModeType>(mode);
+            ui.Init();
+            Assert.Equal(layout, mode + " " + (Shown(ui.TimeWidget) ? 1 : 0) + (Shown(ui.DistanceWidget) ? 1 : 0) + (Shown(ui.ScoreWidget) ? 1 : 0));
+        }
+    }
+
+    [Fact]
+    public void GaugeSetupSwitchesGaugesAndSetsTheRPMFills()
+    {
+        UIManager ui = Started().UI;
+        ui.SetExterriorGaugesActive(false);
+        ui.SetRightCarrierGaugesActive(false);
+        ui.FPSCounterEnabled(false);
+        Assert.True(ui.InterriorGauges.activeSelf);
+        Assert.False(ui.ExterriorGauges.activeSelf || ui.CarrierMultiGauge.RightGauges.activeSelf || Shown(ui.FPSMeterWidget));
+
+        ui.SetGaugeMaxRPM(7500, 7000, 10000);
+        Assert.Equal(0.122f, ui.ExterriorRPMMeter.RPMLimitNumberSprite.fillAmount, 3);
+        Assert.Equal(0.311f, ui.ExterriorRPMMeter.RPMLimitSprite.fillAmount, 3);
+        Assert.Equal(0.706f, ui.ExterriorRPMMeter.RedlineSprite.fillAmount, 3);
+        Assert.Equal(0.3f, ui.InterriorRPMMeter.RedlineSprite.fillAmount, 3);
+    }
+
+    [Fact]
+    public void ControlsShowTheModeAndGearboxChosenAndComeBackOnReset()
+    {
+        UIManager ui = Started().UI;
+        GameObject[] modes = ui.ControllerManager.ControllerModes;
+        ui.SetControllerMode(1);
+        ui.SetGearboxUIController(false);
+        Assert.True(modes[1].activeSelf && ui.ControllerManager.GearShiftButtons.activeSelf);
+        Assert.False(modes[0].activeSelf || modes[2].activeSelf);
+
+        ui.SetGearboxUIController(true);
+        DRAVATROTimer timer = new DRAVATROTimer();
+        timer.Start(5f);
+        ui.Overtake(0, "", 2, timer);
+        modes[1].SetActive(false);
+        ui.Reset();
+        Assert.True(modes[1].activeSelf);
+        Assert.False(ui.ControllerManager.GearShiftButtons.activeSelf || Shown(ui.mOvertakeCombo));
+    }
+
+    [Fact]
+    public void AccelerationMovesAndScalesEachGroup()
+    {
+        RaceScene scene = Started();
+        scene.UI.SetAcceleration(new Vector3(3, -2, 1.1f));
+        scene.UI.SetAcceleration2(new Vector3(-1, 4, 0.9f));
+        Assert.Equal(new Vector3(3, -2, 0), scene.LCD.transform.localPosition);
+        Assert.Equal(new Vector3(0.9f, 0.9f, 0.9f), scene.UI.ExterriorRPMMeter.transform.localScale);
+    }
+
+    [Fact]
+    public void LastSecondsTurnTheTimeRedAndTickAtTheSmoothedSoundLevel()
+    {
+        RaceScene scene = Started();
+        AudioSource tick = scene.Sound.TikTakSound;
+        scene.UI.HandleLastSecond(5, 3);
+        RaceScene.Frames(2);
+        scene.UI.HandleLastSecond(5, 2);
+        Assert.Equal(Config.Menu.RedColor, scene.UI.TimeLabel.color);
+        Assert.Equal(Config.Menu.RedColor, scene.UI.TimeLabelPF.effectColor);
+        Assert.True(tick.isPlaying && tick.loop);
+        Assert.Equal(DRAVATROSingleManager<EnvManager>.Instance.GetSmoothSoundLevel(), tick.volume);
+        Assert.InRange(tick.volume, 0.01f, 0.99f);   // eased toward the level, not there yet
+
+        scene.UI.HandleLastSecond(5, 6);
+        Assert.Equal(Config.Menu.GreenColor, scene.UI.TimeLabelPF.color);
+        Assert.False(tick.isPlaying);
+    }
+
+    [Fact]
+    public void OvertakeShowsTheNoticeAndTheComboUntilItsTimeRunsOut()
+    {
+        UIManager ui = Started().UI;
+        DRAVATROTimer timer = new DRAVATROTimer();
+        timer.Start(1f);
+        ui.Overtake(1, "+100", 3, timer);
+        Assert.Equal("+100", ui.mOvertake.Notices[1].text);
+        Assert.Equal("x3", ui.mOvertakeCombo.ComboLabel.text);
+        RaceScene.Frames(5);
+        Assert.Equal(0.5f, ui.mOvertakeCombo.TimeSprite.fillAmount, 3);
+        RaceScene.Frames(6);
+        Assert.False(Shown(ui.mOvertakeCombo));
+        Assert.True(Shown(ui.mOvertake.Notices[1]));
+        RaceScene.Frames(4);
+        Assert.False(Shown(ui.mOvertake.Notices[1]));
+    }
+}
