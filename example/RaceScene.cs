@@ -8,6 +8,7 @@ public class RaceScene
     public MenuSoundController Sound;
     public AnalogGaugeThree Speedometer;
     public AnalogGaugeLCD LCD;
+    public GamePlayManager Game;
 
     public RaceScene()
     {
@@ -36,28 +37,34 @@ public class RaceScene
         UI.ScoreWidget = Add<UIWidget>("Score", root, 200, 320);
         UI.TimeLabel = Add<UILabel>("TimeLabel", UI.TimeWidget.transform);
         UI.TimeLabelPF = Add<UILabel>("TimeLabelPF", UI.TimeWidget.transform);
-        UI.StartTimer = Add<StartTimer>("StartTimer", root);
-        UI.LoadingScene = Add<UILoadingScene>("LoadingScene", root);
         UI.BGSprite = Add<UISprite>("BGSprite", root);
         UI.CrackedTexture = Add<UITexture>("CrackedTexture", root);
         UI.BloodScreenTexture = Add<UITexture>("BloodScreenTexture", root);
         UI.PauseMenu = Add<UIWidget>("PauseMenu", root, 0, 40);
         UI.AbandonRaceButton = Add<UIWidget>("AbandonRaceButton", UI.PauseMenu.transform, 0, -120);
-        UI.mGameOverManager = Add<UIGameOverManager>("GameOver", root);
-        UI.mGameOverContinue = Add<UIGameOverContinue>("GameOverContinue", root);
-        UI.mUIWaitForAds = Add<UIWaitForAds>("WaitForAds", root);
-        UI.mExtraLifeMenu = Add<UIExtraLife>("ExtraLife", root);
-        UI.mButNitroMenu = Add<UIBuyNitro>("BuyNitro", root);
+        UIGameOverManager over = UI.mGameOverManager = Dialog<UIGameOverManager>("GameOver");
+        over.EarningsLabel = Add<UILabel>("Earnings", over.transform);
+        over.WatchVideoButton = Add<UIWidget>("WatchVideo", over.transform);
+        over.BonusLabel = Add<UILabel>("Bonus", over.transform);
+        UIGameOverContinue next = UI.mGameOverContinue = Dialog<UIGameOverContinue>("GameOverContinue");
+        next.CoinLabel = Add<UILabel>("Coins", next.transform);
+        next.WatchVideoButton = Add<UIWidget>("WatchVideo", next.transform);
+        UI.mUIWaitForAds = Dialog<UIWaitForAds>("WaitForAds");
+        UI.mExtraLifeMenu = Dialog<UIExtraLife>("ExtraLife");
+        UI.mButNitroMenu = Dialog<UIBuyNitro>("BuyNitro");
         UI.mOvertake = Add<UIOvertake>("Overtake", root);
         UI.mOvertake.Notices = new UILabel[] { Add<UILabel>("Left", UI.mOvertake.transform, -300), Add<UILabel>("Right", UI.mOvertake.transform, 300) };
-        UI.mOvertakeCombo = Add<UIOvertakeCombo>("OvertakeCombo", root, 0, 150);
-        UI.mOvertakeCombo.ComboLabel = Add<UILabel>("Combo", UI.mOvertakeCombo.transform);
-        UI.mOvertakeCombo.TimeSprite = Add<UISprite>("Time", UI.mOvertakeCombo.transform);
-        UI.mOvertakeCombo.gameObject.SetActive(false);
-        UI.CarrierMultiGauge = Add<UICarrierMultiplayerGauge>("CarrierMultiGauge", root, 0, 200);
-        UI.CarrierMultiGauge.gameObject.AddComponent<UIWidget>();
-        UI.CarrierMultiGauge.RightGauges = New("Right", UI.CarrierMultiGauge.transform);
-        UI.MultiplayerStartMenu = Add<UIMultiplayerStartMenu>("MultiplayerStartMenu", root);
+        UIOvertakeCombo combo = UI.mOvertakeCombo = Add<UIOvertakeCombo>("OvertakeCombo", root, 0, 150);
+        combo.ComboLabel = Add<UILabel>("Combo", combo.transform);
+        combo.TimeSprite = Add<UISprite>("Time", combo.transform);
+        combo.gameObject.SetActive(false);
+        UICarrierMultiplayerGauge gauge = UI.CarrierMultiGauge = Add<UICarrierMultiplayerGauge>("CarrierMultiGauge", root, 0, 200);
+        gauge.gameObject.AddComponent<UIWidget>();
+        gauge.RightGauges = New("Right", gauge.transform);
+        gauge.TitleLabel = Add<UILabel>("Title", gauge.transform);
+        gauge.PlayerMarker = New("PlayerMarker", gauge.transform).transform;
+        gauge.OpponentMarker = New("OpponentMarker", gauge.transform).transform;
+        UI.MultiplayerStartMenu = Dialog<UIMultiplayerStartMenu>("MultiplayerStartMenu");
 
         Sound = Add<MenuSoundController>("SoundController", root);
         Sound.ButtonSound = Sound.gameObject.AddComponent<AudioSource>();
@@ -76,6 +83,14 @@ public class RaceScene
         UI.AcceleratedUIs1 = new GameObject[] { Speedometer.gameObject, LCD.gameObject };
         UI.AcceleratedUIs2 = new GameObject[] { UI.ExterriorRPMMeter.gameObject, UI.InterriorRPMMeter.gameObject };
 
+        // The race: the player's vehicle, the opponent driving in the next lane, and the start.
+        VehicleController player = Add<VehicleController>("PlayerVehicle", root);
+        OpponentVehicleController opponent = Add<OpponentVehicleController>("OpponentVehicle", root, 3);
+        Game = Add<GamePlayManager>("GamePlay", root);
+        Game.UIManager = UI;
+        Game.MultiplayerModeManager = Game.gameObject.AddComponent<MultiplayerModeManager>();
+        Game.PlayerVehicle = player;
+        Game.OpponentVehicle = opponent;
         Root.SetActive(true);
     }
 
@@ -98,6 +113,15 @@ public class RaceScene
     public static T Add<T>(string aName, Transform aParent, float aX = 0, float aY = 0) where T : Component
     {
         return New(aName, aParent, aX, aY).AddComponent<T>();
+    }
+
+    // A dialog under the root, on a widget of its own, with a label for its seconds.
+    private T Dialog<T>(string aName) where T : UIDialog
+    {
+        T dialog = Add<T>(aName, Root.transform);
+        dialog.gameObject.AddComponent<UIWidget>();
+        dialog.SecondsLabel = Add<UILabel>("Seconds", dialog.transform);
+        return dialog;
     }
 
     private static RPMMeterCircular RPMMeter(GameObject aGauges)

@@ -1,25 +1,28 @@
-using UnityEngine;
-
-public class UIExtraLife : MonoBehaviour
+// The extra-life offer: accepted, rejected, or left until its time runs out.
+public class UIExtraLife : UIDialog
 {
-    public void SetSoundInterface(IMenuSoundInterface aSound)
-    {
-    }
+    private System.Action mOnAccept;
+    private System.Action mOnReject;
 
     public void ShowExtraLifeMenu(float aTimeOut, System.Action onAccept, System.Action onReject, System.Action onTimeOut)
     {
+        mOnAccept = onAccept;
+        mOnReject = onReject;
+        ShowDialog(aTimeOut, onTimeOut);
     }
 
     public void HideExtraLifeMenu(float aDuration, float aDelay, System.Action onComplete = null)
     {
+        HideDialog(aDuration, aDelay, onComplete);
+    }
+
+    public void OnAcceptButtonClicked()
+    {
+        Click(mOnAccept);
     }
 
     public void OnRejectButtonClicked()
     {
-    }
-
-    public bool IsActive()
-    {
-        return false;
+        Click(mOnReject);
     }
 }

@@ -1,12 +1,8 @@
-using UnityEngine;
-
-public class UIMultiplayerStartMenu : MonoBehaviour
+// The menu before a multiplayer race starts.
+public class UIMultiplayerStartMenu : UIDialog
 {
-    public void SetSoundInterface(IMenuSoundInterface aSound)
-    {
-    }
-
     public void Hide(float aDuration, float aDelay)
     {
+        HideDialog(aDuration, aDelay, null);
     }
 }

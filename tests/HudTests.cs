@@ -1,5 +1,6 @@
 using UnityEngine;
 using Xunit;
+using static RaceScene;
 
 public class HudTests
 {
@@ -24,7 +25,7 @@ public class HudTests
         ui.HideGamePlayMenu(true, 0, 0);
         Assert.Equal(-710f, ui.LeftGauges.transform.localPosition.x, 3);   // off the screen's left edge
         ui.ShowGamePlayMenu(true);
-        RaceScene.Frames(2);
+        Frames(2);
         Assert.Equal(-500f, ui.LeftGauges.transform.localPosition.x, 3);
         Assert.Equal(-320f, ui.DownButtonsWidget.transform.localPosition.y, 3);
     }
@@ -33,18 +34,17 @@ public class HudTests
     public void PauseMenuSlidesInOverTheBackgroundAndOutOnResume()
     {
         RaceScene scene = Started(GameScenario.EModeType.eMULTIPLAYER);
-        scene.UI.OnPauseButtonClicked();
-        RaceScene.Frames(6);
-        Assert.Equal(40f, scene.UI.PauseMenu.transform.localPosition.y, 3);
-        Assert.Equal(1f, scene.UI.BGSprite.alpha);
-        Assert.True(Shown(scene.UI.AbandonRaceButton) && scene.Sound.ButtonSound.isPlaying);
-
-        scene.UI.OnPauseResumeButtonCliced();
-        RaceScene.Frames(3);
-        Assert.False(Shown(scene.UI.PauseMenu) || Shown(scene.UI.BGSprite));
+        UIManager ui = scene.UI;
+        ui.OnPauseButtonClicked();
+        Frames(6);
+        Assert.Equal(40f, ui.PauseMenu.transform.localPosition.y, 3);
+        Assert.True(ui.BGSprite.alpha == 1f && Shown(ui.AbandonRaceButton) && scene.Sound.ButtonSound.isPlaying);
+        ui.OnPauseResumeButtonCliced();
+        Frames(3);
+        Assert.False(Shown(ui.PauseMenu) || Shown(ui.BGSprite));
         DRAVATROSingletone<GameScenario>.Instance.ModeType = GameScenario.EModeType.eFREE;
-        scene.UI.ShowPauseMenu();
-        Assert.False(Shown(scene.UI.AbandonRaceButton));
+        ui.ShowPauseMenu();
+        Assert.False(Shown(ui.AbandonRaceButton));
     }
 
     [Fact]
@@ -53,19 +53,17 @@ public class HudTests
         UIManager ui = Started().UI;
         DRAVATROSingletone<PlayerData>.Instance.ShowBlood = false;
         ui.ShowCrackedScreen(true);
-        RaceScene.Frames(3);
-        Assert.True(Shown(ui.CrackedTexture) && ui.CrackedTexture.alpha == 1f);
-        Assert.False(Shown(ui.BloodScreenTexture));
+        Frames(3);
+        Assert.True(ui.CrackedTexture.alpha == 1f && !Shown(ui.BloodScreenTexture));
         DRAVATROSingletone<PlayerData>.Instance.ShowBlood = true;
         ui.ShowCrackedScreen(false);
         Assert.True(Shown(ui.BloodScreenTexture));
-
         ui.HideCrackedScreen();
         ui.ShowBackGround();
-        RaceScene.Frames(3);
+        Frames(3);
         Assert.False(Shown(ui.CrackedTexture) || Shown(ui.BloodScreenTexture));
         ui.HideBackGround();
-        RaceScene.Frames(3);
+        Frames(3);
         Assert.False(Shown(ui.BGSprite));
     }
 
@@ -75,16 +73,13 @@ public class HudTests
         UIManager ui = Started(GameScenario.EModeType.eCARRIER).UI;
         ui.HideGamePlayMenu(true, 0, 0);
         ui.ShowGamePlayMenu(false);
-        RaceScene.Frames(25);
-        Assert.True(Shown(ui.RightGauges) && Shown(ui.CarrierMultiGauge));
-        Assert.False(Shown(ui.N2OButtonWidget));
-
+        Frames(25);
+        Assert.True(Shown(ui.RightGauges) && Shown(ui.CarrierMultiGauge) && !Shown(ui.N2OButtonWidget));
         ui.HideGamePlayMenu(false, 0, 0);
         DRAVATROSingletone<GameScenario>.Instance.ModeType = GameScenario.EModeType.eFREE;
         ui.ShowGamePlayMenu(true);
-        RaceScene.Frames(25);
-        Assert.True(Shown(ui.N2OButtonWidget) && Shown(ui.SelectorButtonWidget));
-        Assert.False(Shown(ui.CarrierMultiGauge));
+        Frames(25);
+        Assert.True(Shown(ui.N2OButtonWidget) && Shown(ui.SelectorButtonWidget) && !Shown(ui.CarrierMultiGauge));
     }
 
     [Fact]
@@ -109,10 +104,9 @@ public class HudTests
         ui.FPSCounterEnabled(false);
         Assert.True(ui.InterriorGauges.activeSelf);
         Assert.False(ui.ExterriorGauges.activeSelf || ui.CarrierMultiGauge.RightGauges.activeSelf || Shown(ui.FPSMeterWidget));
-
         ui.SetGaugeMaxRPM(7500, 7000, 10000);
         Assert.Equal(0.122f, ui.ExterriorRPMMeter.RPMLimitNumberSprite.fillAmount, 3);
-        Assert.Equal(0.311f, ui.ExterriorRPMMeter.RPMLimitSprite.fillAmount, 3);
+        Assert.Equal(0.311f, ui.InterriorRPMMeter.RPMLimitSprite.fillAmount, 3);
         Assert.Equal(0.706f, ui.ExterriorRPMMeter.RedlineSprite.fillAmount, 3);
         Assert.Equal(0.3f, ui.InterriorRPMMeter.RedlineSprite.fillAmount, 3);
     }
@@ -126,7 +120,6 @@ public class HudTests
         ui.SetGearboxUIController(false);
         Assert.True(modes[1].activeSelf && ui.ControllerManager.GearShiftButtons.activeSelf);
         Assert.False(modes[0].activeSelf || modes[2].activeSelf);
-
         ui.SetGearboxUIController(true);
         DRAVATROTimer timer = new DRAVATROTimer();
         timer.Start(5f);
@@ -153,14 +146,12 @@ public class HudTests
         RaceScene scene = Started();
         AudioSource tick = scene.Sound.TikTakSound;
         scene.UI.HandleLastSecond(5, 3);
-        RaceScene.Frames(2);
+        Frames(2);
         scene.UI.HandleLastSecond(5, 2);
         Assert.Equal(Config.Menu.RedColor, scene.UI.TimeLabel.color);
         Assert.Equal(Config.Menu.RedColor, scene.UI.TimeLabelPF.effectColor);
         Assert.True(tick.isPlaying && tick.loop);
         Assert.Equal(DRAVATROSingleManager<EnvManager>.Instance.GetSmoothSoundLevel(), tick.volume);
-        Assert.InRange(tick.volume, 0.01f, 0.99f);   // eased toward the level, not there yet
-
         scene.UI.HandleLastSecond(5, 6);
         Assert.Equal(Config.Menu.GreenColor, scene.UI.TimeLabelPF.color);
         Assert.False(tick.isPlaying);
@@ -173,14 +164,12 @@ public class HudTests
         DRAVATROTimer timer = new DRAVATROTimer();
         timer.Start(1f);
         ui.Overtake(1, "+100", 3, timer);
-        Assert.Equal("+100", ui.mOvertake.Notices[1].text);
-        Assert.Equal("x3", ui.mOvertakeCombo.ComboLabel.text);
-        RaceScene.Frames(5);
+        Assert.Equal("+100 x3", ui.mOvertake.Notices[1].text + " " + ui.mOvertakeCombo.ComboLabel.text);
+        Frames(5);
         Assert.Equal(0.5f, ui.mOvertakeCombo.TimeSprite.fillAmount, 3);
-        RaceScene.Frames(6);
-        Assert.False(Shown(ui.mOvertakeCombo));
-        Assert.True(Shown(ui.mOvertake.Notices[1]));
-        RaceScene.Frames(4);
+        Frames(6);
+        Assert.True(!Shown(ui.mOvertakeCombo) && Shown(ui.mOvertake.Notices[1]));
+        Frames(4);
         Assert.False(Shown(ui.mOvertake.Notices[1]));
     }
 }

@@ -1,5 +1,5 @@
-// Small working replacement for NGUI's UITweener: runs in its Update on unscaled frame time, after its delay, and calls back once when done.
-// A tween of no duration takes its end value at once (in Begin) and calls back in its first Update.
+// Small working replacement for NGUI's UITweener: runs on unscaled frame time after its delay and calls back once when done.
+// One of no duration takes its end value in Begin.
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour

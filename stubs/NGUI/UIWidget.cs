@@ -1,4 +1,4 @@
-// Small working replacement for NGUI's UIWidget (NGUI is an Asset Store package that can't be had here): size, colour and alpha; nothing is drawn.
+// Small working replacement for NGUI's UIWidget: size, colour and alpha; nothing is drawn.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
