@@ -29,5 +29,12 @@ public class FadeAnimatedEnable
             if(onComplete != null)
                 onComplete();
         });
+        // A hidden object's tween never runs: it is hidden already.
+        if(aTween.gameObject.activeSelf == false)
+        {
+            aTween.enabled = false;
+            if(onComplete != null)
+                onComplete();
+        }
     }
 }

@@ -272,7 +272,7 @@ public class UIManager : MonoBehaviour
     {
         const int position = -1;
         mLeftGaugesAE.Hide(aDuration, aDelay, null, null, position);
-        mRightGaugesAE.Hide(aDuration, aDelay, null, null, position);
+        mRightGaugesAE.Hide(aDuration, aDelay, aIncludeDownButtons ? null : onComplete, null, position);
         this.CarrierMultiGauge.Hide(aDuration, aDelay);
         if(aIncludeDownButtons == true)
         {
@@ -541,7 +541,7 @@ public class UIManager : MonoBehaviour
             &&
              ( mBloodScreenTextureFadeAnimatedEnable != null))
         {
-            mBloodScreenTextureFadeAnimatedEnable.Show(aDuration, aDelay, onComplete);
+            mBloodScreenTextureFadeAnimatedEnable.Show(aDuration, aDelay, null);
         }
     }
     
@@ -555,7 +555,7 @@ public class UIManager : MonoBehaviour
     {
         mCrackedTextureFadeAnimatedEnable.Hide(aDuration, aDelay, onComplete);
         // Maybe somebody showed the blood screen, and we need to hide it
-        mBloodScreenTextureFadeAnimatedEnable.Hide(aDuration, aDelay, onComplete);
+        mBloodScreenTextureFadeAnimatedEnable.Hide(aDuration, aDelay, null);
     }
 
     public void ShowBackGround(System.Action onComplete = null)

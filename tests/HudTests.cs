@@ -56,12 +56,14 @@ public class HudTests
         Frames(3);
         Assert.True(ui.CrackedTexture.alpha == 1f && !Shown(ui.BloodScreenTexture));
         DRAVATROSingletone<PlayerData>.Instance.ShowBlood = true;
-        ui.ShowCrackedScreen(false);
+        int done = 0;
+        ui.ShowCrackedScreen(false, () => done++);
         Assert.True(Shown(ui.BloodScreenTexture));
-        ui.HideCrackedScreen();
+        Frames(3);
+        ui.HideCrackedScreen(() => done++);
         ui.ShowBackGround();
         Frames(3);
-        Assert.False(Shown(ui.CrackedTexture) || Shown(ui.BloodScreenTexture));
+        Assert.False(Shown(ui.CrackedTexture) || Shown(ui.BloodScreenTexture) || done != 2);
         ui.HideBackGround();
         Frames(3);
         Assert.False(Shown(ui.BGSprite));
@@ -75,7 +77,11 @@ public class HudTests
         ui.ShowGamePlayMenu(false);
         Frames(25);
         Assert.True(Shown(ui.RightGauges) && Shown(ui.CarrierMultiGauge) && !Shown(ui.N2OButtonWidget));
-        ui.HideGamePlayMenu(false, 0, 0);
+        int hidden = 0;
+        ui.HideGamePlayMenu(false, 0, 0, () => hidden++);
+        Frames(1);
+        ui.HideGamePlayMenu(false, 0, 0, () => hidden++);   // already hidden
+        Assert.Equal(2, hidden);
         DRAVATROSingletone<GameScenario>.Instance.ModeType = GameScenario.EModeType.eFREE;
         ui.ShowGamePlayMenu(true);
         Frames(25);
