@@ -4,5 +4,5 @@ using UnityEngine;
 public interface IVehicleControlInterface
 {
     float GetDistanceMeters();
-    Transform GetTrasnform();
+    Transform GetTransform();
 }

@@ -49,7 +49,7 @@ public class MultiplayerModeManager : MonoBehaviour
         float fMeter2 = mOpponentVehicle.GetDistanceMeters();
 
         var v1 = new Vector2(Mathf.Clamp(fMeter1, -2000.0f, 20000.0f),
-                            Mathf.Clamp(mVehicle.GetTrasnform().position.x, -7.0f, 7.0f));
+                            Mathf.Clamp(mVehicle.GetTransform().position.x, -7.0f, 7.0f));
 
         var v2 = new Vector2(Mathf.Clamp(fMeter2, -2000.0f, 20000.0f),
                             Mathf.Clamp(mOpponentVehicle.GetTransform().position.x, -7.0f, 7.0f));

@@ -8,7 +8,7 @@ public class VehicleController : MonoBehaviour, IVehicleControlInterface
         return transform.position.z;
     }
 
-    public Transform GetTrasnform()
+    public Transform GetTransform()
     {
         return transform;
     }
