@@ -8,12 +8,12 @@ public class RPMMeterCircular : MonoBehaviour
     public UISprite RPMLimitSprite;
     public UISprite RedlineSprite;
 
-    public void SetRMPLimitNumber(float aValue, float aFromValue, float aToValue, float aFromFill, float aToFill)
+    public void SetRPMLimitNumber(float aValue, float aFromValue, float aToValue, float aFromFill, float aToFill)
     {
         SetFill(RPMLimitNumberSprite, aValue, aFromValue, aToValue, aFromFill, aToFill);
     }
 
-    public void SetRMPLimit(float aValue, float aFromValue, float aToValue, float aFromFill, float aToFill)
+    public void SetRPMLimit(float aValue, float aFromValue, float aToValue, float aFromFill, float aToFill)
     {
         SetFill(RPMLimitSprite, aValue, aFromValue, aToValue, aFromFill, aToFill);
     }

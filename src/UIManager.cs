@@ -625,11 +625,11 @@ public class UIManager : MonoBehaviour
     {
 
 
-        this.ExterriorRPMMeter.SetRMPLimitNumber(aGaugeMax, 5000f, 10000f, .5f, 0.122f);
-        this.ExterriorRPMMeter.SetRMPLimit(aMaxRPM,5000f,10000f,0.5f,0.122f);
+        this.ExterriorRPMMeter.SetRPMLimitNumber(aGaugeMax, 5000f, 10000f, .5f, 0.122f);
+        this.ExterriorRPMMeter.SetRPMLimit(aMaxRPM,5000f,10000f,0.5f,0.122f);
 
         this.ExterriorRPMMeter.SetRedline(aRedLine,5000f,10000f,1f,0.265f);
-        this.InterriorRPMMeter.SetRMPLimit(aMaxRPM, 5000f, 10000f, 0.5f, 0.122f);
+        this.InterriorRPMMeter.SetRPMLimit(aMaxRPM, 5000f, 10000f, 0.5f, 0.122f);
         this.InterriorRPMMeter.SetRedline(aRedLine,0f,this.InterriorRPMMeter.maxValue,1f,0f);
 
     }
