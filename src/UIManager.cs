@@ -84,15 +84,15 @@ public class UIManager : MonoBehaviour
         }
         mBGSpriteFadeAnimatedEnable = new FadeAnimatedEnable(
             BGSprite,
-            Conf.MenuTranstitionTime,
+            Conf.MenuTransitionTime,
             Conf.MenuDelayTime);
         mCrackedTextureFadeAnimatedEnable = new FadeAnimatedEnable(
             CrackedTexture,
-            Conf.MenuTranstitionTime,
+            Conf.MenuTransitionTime,
             Conf.MenuDelayTime);   
         mBloodScreenTextureFadeAnimatedEnable = new FadeAnimatedEnable(
             BloodScreenTexture,
-            Conf.MenuTranstitionTime,
+            Conf.MenuTransitionTime,
             Conf.MenuDelayTime);
 
         // Pause Menu
@@ -231,7 +231,7 @@ public class UIManager : MonoBehaviour
     {
         ShowGamePlayMenu(
             aIncludeDownButtons,
-            Conf.MenuTranstitionTime,
+            Conf.MenuTransitionTime,
             Conf.MenuDelayTime,
             onComplete);
     }
@@ -263,7 +263,7 @@ public class UIManager : MonoBehaviour
     {
         HideGamePlayMenu(
             aIncludeDownButtons,
-            Conf.MenuTranstitionTime,
+            Conf.MenuTransitionTime,
             Conf.MenuDelayTime,
             onComplete);
     }
@@ -289,7 +289,7 @@ public class UIManager : MonoBehaviour
 
     public void ShowPauseMenu(System.Action onComplete = null)
     {
-        ShowPauseMenu(Conf.MenuTranstitionTime, Conf.MenuDelayTime, onComplete);
+        ShowPauseMenu(Conf.MenuTransitionTime, Conf.MenuDelayTime, onComplete);
     }
 
     public void ShowPauseMenu(float aDuration, float aDelay, System.Action onComplete = null)
@@ -310,7 +310,7 @@ public class UIManager : MonoBehaviour
 
     public void HidePauseMenu(System.Action onComplete = null, bool hideBG = true)
     {
-        HidePauseMenu(Conf.MenuTranstitionTime, Conf.MenuDelayTime, onComplete, hideBG);
+        HidePauseMenu(Conf.MenuTransitionTime, Conf.MenuDelayTime, onComplete, hideBG);
     }
 
 
@@ -328,7 +328,7 @@ public class UIManager : MonoBehaviour
 
     public void ShowGameOverMenu(bool showWatchVideo = false,bool withEffect = false,System.Action onComplete = null)
     {
-        ShowGameOverMenu(Conf.MenuTranstitionTime, Conf.MenuTranstitionTime, showWatchVideo, withEffect,onComplete);
+        ShowGameOverMenu(Conf.MenuTransitionTime, Conf.MenuTransitionTime, showWatchVideo, withEffect,onComplete);
     }
 
     public void ShowGameOverMenu(float aDuration, float aDelay, bool showWatchVideo ,bool withEffect = false, System.Action onComplete = null)
@@ -343,17 +343,17 @@ public class UIManager : MonoBehaviour
     }
     public void DuplicateGameOverEarnings()
     {
-        mGameOverManager.DuplicateEarning(Conf.MenuTranstitionTime);
+        mGameOverManager.DuplicateEarning(Conf.MenuTransitionTime);
     }
 
     public void HideGameOverWatchVideoButton()
     {
-        mGameOverManager.HideWatchVideoButton(Conf.MenuTranstitionTime);
+        mGameOverManager.HideWatchVideoButton(Conf.MenuTransitionTime);
     }
 
     public void HideGameOverMenu(System.Action onComplete = null)
     {
-        HideGameOverMenu(Conf.MenuTranstitionTime, Conf.MenuDelayTime, onComplete);
+        HideGameOverMenu(Conf.MenuTransitionTime, Conf.MenuDelayTime, onComplete);
     }
 
 
@@ -382,7 +382,7 @@ public class UIManager : MonoBehaviour
         if ( mBGSpriteFadeAnimatedEnable != null )
         {
             mBGSpriteFadeAnimatedEnable.Show(
-                UIManager.Conf.MenuTranstitionTime, 
+                UIManager.Conf.MenuTransitionTime, 
                 UIManager.Conf.MenuDelayTime,
                 ()=>{
                 if(mExtraLifeMenu != null)
@@ -391,7 +391,7 @@ public class UIManager : MonoBehaviour
                         ()=>{
                             if(onAccept != null)
                                 onAccept();
-                            mBGSpriteFadeAnimatedEnable.Hide(UIManager.Conf.MenuTranstitionTime, UIManager.Conf.MenuDelayTime, null);
+                            mBGSpriteFadeAnimatedEnable.Hide(UIManager.Conf.MenuTransitionTime, UIManager.Conf.MenuDelayTime, null);
                         },
                         onReject,
                         onTimeOut);
@@ -401,7 +401,7 @@ public class UIManager : MonoBehaviour
 
     public void HideExtraLifeMenu(System.Action onComplete = null,bool hideOnlyDialog = false)
     {
-        HideExtraLifeMenu(UIManager.Conf.MenuTranstitionTime, UIManager.Conf.MenuDelayTime, onComplete,hideOnlyDialog);
+        HideExtraLifeMenu(UIManager.Conf.MenuTransitionTime, UIManager.Conf.MenuDelayTime, onComplete,hideOnlyDialog);
     }
 
     public void HideExtraLifeMenu(float aDuration, float aDelay, System.Action onComplete = null,bool hideOnlyDialog = false)
@@ -442,7 +442,7 @@ public class UIManager : MonoBehaviour
 
     public void HideBuyNitroMenu(System.Action onComplete = null)
     {
-        HideBuyNitroMenu(UIManager.Conf.MenuTranstitionTime, UIManager.Conf.MenuDelayTime, onComplete);
+        HideBuyNitroMenu(UIManager.Conf.MenuTransitionTime, UIManager.Conf.MenuDelayTime, onComplete);
     }
 
     public void HideBuyNitroMenu(float aDuration, float aDelay, System.Action onComplete = null)
@@ -471,7 +471,7 @@ public class UIManager : MonoBehaviour
         if ( mBGSpriteFadeAnimatedEnable != null )
         {
             mBGSpriteFadeAnimatedEnable.Show(
-                UIManager.Conf.MenuTranstitionTime, 
+                UIManager.Conf.MenuTransitionTime, 
                 UIManager.Conf.MenuDelayTime,
                 ()=>{
                     if(mGameOverContinue != null)
@@ -483,7 +483,7 @@ public class UIManager : MonoBehaviour
                             ()=>{
                                 if(onAccept != null)
                                     onAccept();
-                                mBGSpriteFadeAnimatedEnable.Hide(UIManager.Conf.MenuTranstitionTime, UIManager.Conf.MenuDelayTime, null);
+                                mBGSpriteFadeAnimatedEnable.Hide(UIManager.Conf.MenuTransitionTime, UIManager.Conf.MenuDelayTime, null);
                             },
                             onReject,
                             ()=>{
@@ -497,7 +497,7 @@ public class UIManager : MonoBehaviour
 
     public void HideGameOverContinueMenu(System.Action onComplete = null,bool hideOnlyDialog = false)
     {
-        HideGameOverContinueMenu(UIManager.Conf.MenuTranstitionTime, UIManager.Conf.MenuDelayTime, onComplete,hideOnlyDialog);
+        HideGameOverContinueMenu(UIManager.Conf.MenuTransitionTime, UIManager.Conf.MenuDelayTime, onComplete,hideOnlyDialog);
     }
 
     public void HideGameOverContinueMenu(float aDuration, float aDelay, System.Action onComplete = null,bool hideOnlyDialog = false)
@@ -523,7 +523,7 @@ public class UIManager : MonoBehaviour
 
     public void ShowCrackedScreen(bool aShowWithBlood, System.Action onComplete = null)
     {
-        ShowCrackedScreen(Conf.MenuTranstitionTime, Conf.MenuDelayTime, aShowWithBlood, onComplete);
+        ShowCrackedScreen(Conf.MenuTransitionTime, Conf.MenuDelayTime, aShowWithBlood, onComplete);
     }
 
     public void ShowCrackedScreen(float aDuration,
@@ -548,7 +548,7 @@ public class UIManager : MonoBehaviour
 
     public void HideCrackedScreen(System.Action onComplete = null)
     {
-        HideCrackedScreen(Conf.MenuTranstitionTime, Conf.MenuDelayTime, onComplete);
+        HideCrackedScreen(Conf.MenuTransitionTime, Conf.MenuDelayTime, onComplete);
     }
 
     public void HideCrackedScreen(float aDuration, float aDelay, System.Action onComplete = null)
@@ -560,7 +560,7 @@ public class UIManager : MonoBehaviour
 
     public void ShowBackGround(System.Action onComplete = null)
     {
-        ShowBackGround(Conf.MenuTranstitionTime, Conf.MenuDelayTime, onComplete);
+        ShowBackGround(Conf.MenuTransitionTime, Conf.MenuDelayTime, onComplete);
     }
 
     public void ShowBackGround(float aDuration, float aDelay, System.Action onComplete = null)
@@ -573,7 +573,7 @@ public class UIManager : MonoBehaviour
 
     public void HideBackGround(System.Action onComplete = null)
     {
-        HideBackGround(Conf.MenuTranstitionTime, Conf.MenuDelayTime, onComplete);
+        HideBackGround(Conf.MenuTransitionTime, Conf.MenuDelayTime, onComplete);
     }
 
     public void HideBackGround(float aDuration, float aDelay, System.Action onComplete = null)
@@ -586,7 +586,7 @@ public class UIManager : MonoBehaviour
         if ( mBGSpriteFadeAnimatedEnable != null )
         {
             mBGSpriteFadeAnimatedEnable.Show(
-                UIManager.Conf.MenuTranstitionTime, 
+                UIManager.Conf.MenuTransitionTime, 
                 UIManager.Conf.MenuDelayTime,
                 ()=>{
                     if(mUIWaitForAds != null)
@@ -602,7 +602,7 @@ public class UIManager : MonoBehaviour
 
     public void HideUIWaitForAds(System.Action onComplete = null)
     {
-        HideUIWaitForAds(Conf.MenuTranstitionTime, Conf.MenuDelayTime, onComplete);
+        HideUIWaitForAds(Conf.MenuTransitionTime, Conf.MenuDelayTime, onComplete);
     }
 
     public void SetExterriorGaugesActive(bool aActive)
@@ -699,7 +699,7 @@ public class UIManager : MonoBehaviour
 
     private static class Conf
     {
-        static public float MenuTranstitionTime = 0.18f;
+        static public float MenuTransitionTime = 0.18f;
         static public float MenuDelayTime = 0;
     }
 }
