@@ -45,18 +45,18 @@ public class MultiplayerModeManager : MonoBehaviour
         if (mPausedState)
             return;
 
-        float fMeter1 = mVehicle.GetDistanceMeters();
-        float fMeter2 = mOpponentVehicle.GetDistanceMeters();
+        float playerMeters = mVehicle.GetDistanceMeters();
+        float opponentMeters = mOpponentVehicle.GetDistanceMeters();
 
-        var v1 = new Vector2(Mathf.Clamp(fMeter1, -2000.0f, 20000.0f),
-                            Mathf.Clamp(mVehicle.GetTransform().position.x, -7.0f, 7.0f));
+        var playerPoint = new Vector2(Mathf.Clamp(playerMeters, -2000.0f, 20000.0f),
+                                     Mathf.Clamp(mVehicle.GetTransform().position.x, -7.0f, 7.0f));
 
-        var v2 = new Vector2(Mathf.Clamp(fMeter2, -2000.0f, 20000.0f),
-                            Mathf.Clamp(mOpponentVehicle.GetTransform().position.x, -7.0f, 7.0f));
+        var opponentPoint = new Vector2(Mathf.Clamp(opponentMeters, -2000.0f, 20000.0f),
+                                       Mathf.Clamp(mOpponentVehicle.GetTransform().position.x, -7.0f, 7.0f));
 
-        mGauge.UpdateMultiplayerRace(v1, v2);
+        mGauge.UpdateMultiplayerRace(playerPoint, opponentPoint);
 
-        if (Config.Game.Multiplayer.RaceDistance - fMeter1 < 0.0f) // 종료조건 체크
+        if (Config.Game.Multiplayer.RaceDistance - playerMeters < 0.0f) // 종료조건 체크
         {            
             if (OnCompletedEvent != null)
                 OnCompletedEvent();
