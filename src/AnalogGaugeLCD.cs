@@ -67,13 +67,11 @@ public class AnalogGaugeLCD : MonoBehaviour
             if (midFill != 500f
                 && mValue >= midValue)
             {
-                float fillAmount = midFill + (mValue - midValue) * mFillToValueRatio2;
-                FilledSprite.fillAmount = fillAmount;
+                FilledSprite.fillAmount = midFill + (mValue - midValue) * mFillToValueRatio2;
             }
             else
             {
-                float fillAmount = minFill + (mValue) * mFillToValueRatio;
-                FilledSprite.fillAmount = fillAmount;
+                FilledSprite.fillAmount = minFill + (mValue) * mFillToValueRatio;
             }
         }
 
