@@ -3,7 +3,7 @@ using UnityEngine;
 public class AnalogGaugeLCD : MonoBehaviour
 {
 	public  UISprite 	FilledSprite;
-	public  float 		minValue = 000;
+	public  float 		minValue = 0;
 	public 	float 		EffectTime1 = 0.1f;
 	public 	UISprite 	EffectSprite1;
 
@@ -11,7 +11,7 @@ public class AnalogGaugeLCD : MonoBehaviour
   	public 	float 		midValue = 50;
 	public 	float 		effectValue = 12000;
 
-  	public 	float 		minFill = 000;
+  	public 	float 		minFill = 0;
   	public 	float 		maxFill = 1.0f;
   	public 	float 		midFill = 500;
 	public 	Color 		EffectColor1;

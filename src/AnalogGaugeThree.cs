@@ -3,7 +3,7 @@ using UnityEngine;
 public class AnalogGaugeThree : MonoBehaviour
 {
 	public  GameObject needle; // needle image
-	public  float minValue = 000;
+	public  float minValue = 0;
     public float minAngle = 135;
     public 	float maxAngle = 300;
 
